@@ -14,10 +14,30 @@ namespace LibConfigCS.xml
 	}
 
     /// <remarks/>
+    public class Confiruration
+    {
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("ID")]
+        public string ID { get; set; }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("ModelName")]
+        public string ModelName { get; set; }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Version")]
+        public string Version { get; set; }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("DllFile")]
+        public string DllFile { get; set; }
+    }
+
+    /// <remarks/>
     [System.Xml.Serialization.XmlRootAttribute("messages")]
     public class Messages  
     {
-        public const string IF_ERROR_FILE	    = @"\error.txt";
+        public const string IF_ERROR_FILE	    = @"/error.txt";
         public const string SYSTEM_ERROR        = "System error";
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("formtitle")]
