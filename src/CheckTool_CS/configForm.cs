@@ -15,11 +15,11 @@ namespace LibConfigCS
         /// <summary>
         /// メッセージXMLファイルのパス
         /// </summary>
-        private const string MESSAGE_XML_FILE = "settings\\messages.xml";
+        private const string MESSAGE_XML_FILE = "settings/messages.xml";
         /// <summary>
         /// 機種リストXMLファイルのパス
         /// </summary>
-        private const string CONFIG_LIST_XML_FILE = "settings\\configurationList.xml";
+        private const string CONFIG_LIST_XML_FILE = "settings/configurationList.xml";
         /// <summary>
         /// 機種リスト(機種ID)
         /// </summary>
@@ -103,23 +103,23 @@ namespace LibConfigCS
         /// <summary>
         /// 構成情報データベースファイルパス(一時領域)
         /// </summary>
-        private const string DATABASE_TMP = ".\\config\\config-tmp.db";
+        private const string DATABASE_TMP = "./config/config-tmp.db";
         /// <summary>
         /// 構成情報データベースファイルパス
         /// </summary>
-        private const string DATABASE_CFG = ".\\config\\config.db";
+        private const string DATABASE_CFG = "./config/config.db";
         /// <summary>
         /// 個別インポート用ディレクトリ
         /// </summary>
-        private const string STANDARD_DIRECTORY = ".\\config\\standard\\";
+        private const string STANDARD_DIRECTORY = "./config/standard/";
         /// <summary>
         /// 個別インポート用ディレクトリ
         /// </summary>
-        private const string PRODUCT_DIRECTORY = ".\\config\\product\\";
+        private const string PRODUCT_DIRECTORY = "./config/product/";
         /// <summary>
         /// 個別インポート用ディレクトリ
         /// </summary>
-        private const string MASTER_DIRECTORY = ".\\config\\master\\";
+        private const string MASTER_DIRECTORY = "./config/master/";
         #endregion
         /// <summary>
         /// メッセージクラス
@@ -670,7 +670,7 @@ namespace LibConfigCS
             // ビルドフォルダからの構成ファイルパス
             impfile.cfgFilePath = cfgFile;
             // カレントディレクトリにチェック結果ファイルの出力
-            impfile.errFilePath = Directory.GetCurrentDirectory() + "\\error.txt";
+            impfile.errFilePath = Directory.GetCurrentDirectory() + "/error.txt";
             // 構成ファイルをDLLで処理
             addr = GetProcAddress(handler, IMPORT);
             if (addr == IntPtr.Zero)
@@ -726,7 +726,7 @@ namespace LibConfigCS
         /// <param name="final_flg">終端かどうか</param>
         private void CheckError(string file, bool final_flg)
         {
-            if (File.Exists(Directory.GetCurrentDirectory() + "\\error.txt"))
+            if (File.Exists(Directory.GetCurrentDirectory() + "/error.txt"))
             {
                 checkResult dispForm = new checkResult(
                     messages, 
@@ -757,9 +757,9 @@ namespace LibConfigCS
         private void delErrFile(bool finalFlg)
         {
             // エラー情報ファイル削除
-            if (File.Exists(Directory.GetCurrentDirectory() + "\\error.txt"))
+            if (File.Exists(Directory.GetCurrentDirectory() + "/error.txt"))
             {
-                File.Delete(Directory.GetCurrentDirectory() + "\\error.txt");
+                File.Delete(Directory.GetCurrentDirectory() + "/error.txt");
             }
             // データベースファイル削除
             if (File.Exists(DATABASE_TMP))

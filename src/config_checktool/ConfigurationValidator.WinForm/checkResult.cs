@@ -134,12 +134,12 @@ namespace LibConfigCS
             string str = string.Empty;
             int errCnt = 0;
 
-            if (File.Exists(Directory.GetCurrentDirectory() + @"\error.txt"))
+            if (File.Exists(Directory.GetCurrentDirectory() + @"/error.txt"))
             {
                 try
                 {
                     using (StreamReader sr = new StreamReader(
-                            Directory.GetCurrentDirectory() + @"\error.txt",
+                            Directory.GetCurrentDirectory() + @"/error.txt",
                             Encoding.GetEncoding(SHIFT_JIS)))
                     {
                         while ((str = sr.ReadLine()) != null)
