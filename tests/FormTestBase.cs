@@ -12,7 +12,7 @@ namespace LibConfigCS.Tests
     /// </summary>
     public abstract class FormTestBase
     {
-        protected static readonly string ErrorFile = "error.txt";
+        protected const string ErrorFile = "error.txt";
 
         protected FormTestBase()
         {
