@@ -100,6 +100,12 @@ namespace LibConfigCS.Tests
             Assert.Equal(7, saved.Length);
             Assert.Equal("3\t" + messages.ValueError + "\tSIP_SERVER_PORT=70000", saved[0]);
             Assert.Equal("8\tother error\tX=1", saved[6]);
+
+            // 消せない既存ファイルを選んだときは閉じる処理から例外を出さず、エラーを表示する
+            using (checkResult result = OpenResult(messages))
+            {
+                Assert.Equal(messages.SystemError, CloseMessageBox(() => Call(result, "saveResult", "/proc/version")));
+            }
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Serialization;
@@ -29,6 +30,27 @@ namespace LibConfigCS.Tests
             configForm form = new configForm();
             form.Show();
             return form;
+        }
+
+        /// <summary>action の中で開いたメッセージボックスを閉じ(テストを止めない)、その見出しを返す</summary>
+        protected static string CloseMessageBox(Action action)
+        {
+            string caption = null;
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal);
+                    if (box != null)
+                    {
+                        caption = box.Text;
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return caption;
         }
 
         protected static T Find<T>(Control form, string name) where T : Control

@@ -262,14 +262,14 @@ namespace LibConfigCS
         /// </summary>
         private void saveResult(string savefile)
         {
-            if (File.Exists(savefile))
-            {
-                // すでにファイルが存在するなら削除する
-                File.Delete(savefile);            
-            }
-
             try
             {
+                if (File.Exists(savefile))
+                {
+                    // すでにファイルが存在するなら削除する
+                    File.Delete(savefile);            
+                }
+
                 // 新しくファイルを作成する
                 // Shift-JISで書き込む。
                 using (StreamWriter sw = new StreamWriter(
