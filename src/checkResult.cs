@@ -54,15 +54,11 @@ namespace LibConfigCS
         /// </summary>
         public checkResult(params object[] args)
         {
-            object[] arglist = null;
+            messages = (Messages)args[0];
 
-            arglist = args;
+            saveFlg = (bool)args[1];
 
-            messages = (Messages)arglist[0];
-
-            saveFlg = (bool)arglist[1];
-
-            filePath = (string)arglist[2];
+            filePath = (string)args[2];
 
             InitializeComponent();
         }
@@ -213,9 +209,7 @@ namespace LibConfigCS
         /// <returns></returns>
         private string chage_errorMessage(string paraMsg)
         {
-            string msg = paraMsg;
-
-            switch (msg)
+            switch (paraMsg)
             {
                 case LOG_MULTILINE_ERROR:
                     return messages.MultiError;

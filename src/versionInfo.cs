@@ -33,9 +33,7 @@ namespace LibConfigCS
 
         public versionInfo(params object[] args)
         {
-            object[] obs = null;
-            obs = args;
-            this.messages = (Messages)obs[0];
+            this.messages = (Messages)args[0];
             InitializeComponent();
         }
 
