@@ -85,7 +85,7 @@ namespace LibConfigCS
         private void closeButton_Click(object sender, EventArgs e)
         {
             // ファイル保存処理
-            Proccess_Close();
+            Process_Close();
 
             Close();
         }
@@ -96,7 +96,7 @@ namespace LibConfigCS
         private void checkResult_FormClosing(object sender, FormClosingEventArgs e)
         {
             // ファイル保存処理
-            Proccess_Close();
+            Process_Close();
         }
 
         /// <summary>
@@ -193,7 +193,7 @@ namespace LibConfigCS
                     }
                 }
 
-                error = chage_errorMessage(error);
+                error = change_errorMessage(error);
 
                 // エラー情報表の行情報を追加
                 string[] resultStrArr = { errLine, error, data };
@@ -207,7 +207,7 @@ namespace LibConfigCS
         /// </summary>
         /// <param name="paraMsg"></param>
         /// <returns></returns>
-        private string chage_errorMessage(string paraMsg)
+        private string change_errorMessage(string paraMsg)
         {
             switch (paraMsg)
             {
@@ -291,7 +291,7 @@ namespace LibConfigCS
         /// <summary>
         /// 終了処理
         /// </summary>
-        private void Proccess_Close()
+        private void Process_Close()
         {
             if (saveFlg)
             {

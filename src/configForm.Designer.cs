@@ -31,7 +31,7 @@ namespace LibConfigCS
             this.terminalGroup = new System.Windows.Forms.GroupBox();
             this.firmwareDetail = new System.Windows.Forms.Label();
             this.modelCombo = new System.Windows.Forms.ComboBox();
-            this.firmwareTile = new System.Windows.Forms.Label();
+            this.firmwareTitle = new System.Windows.Forms.Label();
             this.modelTitle = new System.Windows.Forms.Label();
             this.configGroup = new System.Windows.Forms.GroupBox();
             this.checkButton = new System.Windows.Forms.Button();
@@ -51,7 +51,7 @@ namespace LibConfigCS
             // 
             this.terminalGroup.Controls.Add(this.firmwareDetail);
             this.terminalGroup.Controls.Add(this.modelCombo);
-            this.terminalGroup.Controls.Add(this.firmwareTile);
+            this.terminalGroup.Controls.Add(this.firmwareTitle);
             this.terminalGroup.Controls.Add(this.modelTitle);
             this.terminalGroup.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.terminalGroup.Location = new System.Drawing.Point(16, 29);
@@ -86,16 +86,16 @@ namespace LibConfigCS
             this.modelCombo.TabIndex = 2;
             this.modelCombo.SelectedValueChanged += new System.EventHandler(this.modelCombo_SelectedValueChanged);
             // 
-            // firmwareTile
+            // firmwareTitle
             // 
-            this.firmwareTile.AutoSize = true;
-            this.firmwareTile.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.firmwareTile.Location = new System.Drawing.Point(34, 83);
-            this.firmwareTile.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.firmwareTile.Name = "firmwareTile";
-            this.firmwareTile.Size = new System.Drawing.Size(125, 16);
-            this.firmwareTile.TabIndex = 1;
-            this.firmwareTile.Text = "Firmware Version";
+            this.firmwareTitle.AutoSize = true;
+            this.firmwareTitle.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.firmwareTitle.Location = new System.Drawing.Point(34, 83);
+            this.firmwareTitle.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.firmwareTitle.Name = "firmwareTitle";
+            this.firmwareTitle.Size = new System.Drawing.Size(125, 16);
+            this.firmwareTitle.TabIndex = 1;
+            this.firmwareTitle.Text = "Firmware Version";
             // 
             // modelTitle
             // 
@@ -242,7 +242,7 @@ namespace LibConfigCS
         private System.Windows.Forms.GroupBox terminalGroup;
         private System.Windows.Forms.Label firmwareDetail;
         private System.Windows.Forms.ComboBox modelCombo;
-        private System.Windows.Forms.Label firmwareTile;
+        private System.Windows.Forms.Label firmwareTitle;
         private System.Windows.Forms.Label modelTitle;
         private System.Windows.Forms.GroupBox configGroup;
         private System.Windows.Forms.Label configTitle;

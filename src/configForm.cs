@@ -209,7 +209,7 @@ namespace LibConfigCS
         /// <param name="files">インポートファイルバッファへのポインタ</param>
         /// <param name="count">バッファ個数</param>
         /// <param name="read_only">読み取り専用指定</param>
-        /// <param name="chg_nofity">更新通知指定</param>
+        /// <param name="chg_notify">更新通知指定</param>
         /// <param name="need_reboot">リブート要求</param>
         /// <returns>成功 0、失敗以外</returns>
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
@@ -218,7 +218,7 @@ namespace LibConfigCS
             ref fileData files,
             int count,
             int read_only,
-            int chg_nofity,
+            int chg_notify,
             ref int need_reboot
             );
         /// <summary>
@@ -539,7 +539,7 @@ namespace LibConfigCS
             // 機種タイトル
             modelTitle.Text = messages.ModelTitle;
             // FWバージョンタイトル
-            firmwareTile.Text = messages.FirmwareTitle;
+            firmwareTitle.Text = messages.FirmwareTitle;
             // FWバージョン
             firmwareDetail.Text = string.Empty;
             // 構成ファイルグループ
