@@ -37,15 +37,15 @@ namespace LibConfigCS
         /// </summary>
         private const string DLL = "DLL";
         /// <summary>
-        /// フームウェアバージョン取り出し用
+        /// ファームウェアバージョン取り出し用
         /// </summary>
         private const string DEFINE = "#define";
         /// <summary>
-        /// フームウェアバージョン取り出し用
+        /// ファームウェアバージョン取り出し用
         /// </summary>
         private const string FW_VER = "CFG_GLOBAL_PSN_FW_VERSION";
         /// <summary>
-        /// フームウェアバージョン取り出し用
+        /// ファームウェアバージョン取り出し用
         /// </summary>
         private const string DBL_QUOTATION = "\"";
         /// <summary>
@@ -126,7 +126,7 @@ namespace LibConfigCS
         /// </summary>
         private Messages messages = null;
         /// <summary>
-        /// 機起リストクラス
+        /// 機種リストクラス
         /// </summary>
         private Confirurations confirurations = null;
         /// <summary>
@@ -158,7 +158,7 @@ namespace LibConfigCS
             public int type;
 
             /// <summary>
-            /// 2-1 : ファイルパータ
+            /// 2-1 : ファイルパス
             /// </summary>
             public string cfgFilePath;
             /// <summary>
@@ -176,7 +176,7 @@ namespace LibConfigCS
         [DllImport("kernel32", CharSet = CharSet.Unicode, SetLastError = true)]
         internal static extern IntPtr LoadLibrary(string lpFileName);
         /// <summary>
-        /// Dllからアンマたネージド呼び出し
+        /// Dllからアンマネージド呼び出し
         /// </summary>
         /// <param name="hModule">Dllへのポインタ</param>
         /// <param name="lpProcName">関数名</param>
@@ -818,7 +818,7 @@ namespace LibConfigCS
                                 str = str.Substring(str.IndexOf(DBL_QUOTATION) + 1);
                                 if (str.IndexOf(DBL_QUOTATION) >= 0)
                                 {
-                                    // 最初は'"'から後を除去
+                                    // 最初の'"'から後を除去
                                     str = str.Substring(0, str.IndexOf(DBL_QUOTATION));
                                     // 表示エリアに反映
                                     firmwareDetail.Text = str;
